@@ -149,7 +149,7 @@ namespace elrefen
         {
             for (int index = 1; index <= this.activeDoc.Words.Count; ++index)
             {
-                if (this.activeDoc.Words[index].Text.ToLower() == cWord.ToLower())
+                if (this.activeDoc.Words[index].Text.Trim().ToLower() == cWord.Trim().ToLower())
                 {
                     this.activeDoc.Words[index].Text = string.Format(" {0} ", (object)rWord);
                     this.activeDoc.Words[index].Underline = global::Microsoft.Office.Interop.Word.WdUnderline.wdUnderlineNone;
@@ -177,6 +177,8 @@ namespace elrefen
                     flag = true;
                     this.ss = this.activeDoc.Words[index].Start;
                     this.e = this.activeDoc.Words[index].End;
+                    this.startl = this.ss;
+                    this.endl = this.e;
                     break;
                 }
             }
@@ -214,7 +216,7 @@ namespace elrefen
                 object Start = (object)this.startl;
                 object End = (object)this.endl;
                 string str = this.activeDoc.Range(ref Start, ref End).Text;
-                if (text == str)
+                if (text == str && this.activeDoc.Words[index].Start == this.startl)
                 {
                     startIndex = index + 1;
                     break;
@@ -264,7 +266,7 @@ namespace elrefen
             fWord = this.activeDoc.Range(ref Start, ref End).Text;
             foreach (global::Microsoft.Office.Interop.Word.Range range in this.activeDoc.Words)
             {
-                if (range.Text.ToLower() == fWord.ToLower())
+                if (range.Text.Trim().ToLower() == fWord.Trim().ToLower())
                     range.Underline = global::Microsoft.Office.Interop.Word.WdUnderline.wdUnderlineNone;
             }
         }

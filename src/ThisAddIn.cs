@@ -28,8 +28,8 @@ namespace elrefen
         private Microsoft.Office.Interop.Word.Selection selection1;
         /// <summary>
         /// Start and end character offsets of the word that replace and ignore act on. They are
-        /// first set from the right-click position, then nextsentence moves them to the next
-        /// unknown word it finds.
+        /// first set from the right-click position or by firstErrorWordFirstSentences, then
+        /// nextsentence moves them to the next unknown word it finds.
         /// </summary>
         private int startl;
         private int endl;
@@ -85,6 +85,42 @@ namespace elrefen
             // Must be set before Initialize runs, because InitializeControls creates the task pane
             // and smart tag collections through this factory.
             Globals.Factory = factory;
+        }
+
+        private void ThisAddIn_Startup(object sender, global::System.EventArgs e)
+        {
+            this.applicationObject = this.Application;
+            this.activeDoc = this.Application.ActiveDocument;
+            this.spellcheck = new global::Spellchecking.Word();
+            this.eventHandler = new global::Microsoft.Office.Core._CommandBarButtonEvents_ClickEventHandler(this.Button_Click);
+            this.Application.WindowBeforeRightClick += new global::Microsoft.Office.Interop.Word.ApplicationEvents4_WindowBeforeRightClickEventHandler(this.App_WindowBeforeRightClick);
+            ThisAddIn.hookId = ThisAddIn.SetHook(ThisAddIn.procedure);
+        }
+
+        /// <summary>
+        /// Click handler of every button on the "Text" right-click bar, told apart by its Tag.
+        /// </summary>
+        private void Button_Click(global::Microsoft.Office.Core.CommandBarButton Ctrl, ref bool CancelDefault)
+        {
+            switch (Ctrl.Tag)
+            {
+                case "suggest1":
+                case "suggest2":
+                case "suggest3":
+                case "suggest4":
+                case "suggest5":
+                    this.replaceSuggestWord(Ctrl.Caption);
+                    break;
+                case "ignore":
+                    this.ignoreWord();
+                    break;
+                case "allignore":
+                    this.allIgnoreWord(this.selection1.Range.Text);
+                    break;
+                case "errorcheck":
+                    this.checkingWord();
+                    break;
+            }
         }
 
         /// <summary>
