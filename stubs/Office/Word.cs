@@ -15,7 +15,6 @@ namespace Microsoft.Office.Interop.Word
 
     public enum WdColor
     {
-        wdColorAutomatic = -16777216,
         wdColorRed = 255
     }
 
@@ -168,7 +167,7 @@ namespace Microsoft.Office.Interop.Word
         }
 
         /// <summary>
-        /// On an empty range, the underline of the character at Start.
+        /// The underline of the character at Start, also on an empty range.
         /// </summary>
         public WdUnderline Underline
         {

@@ -67,7 +67,7 @@ namespace WordHost
             switch (parts[0])
             {
                 case "type":
-                    object at = (object)document.Characters.Last.Start;
+                    object at = (object)(document.Content.End - 1);
                     document.Range(ref at, ref at).Text = argument + " ";
                     keybd_event(VK_SPACE, 0, 0, UIntPtr.Zero);
                     keybd_event(VK_SPACE, 0, KEYEVENTF_KEYUP, UIntPtr.Zero);
