@@ -42,7 +42,18 @@ namespace elrefen
                 {
                     if (!(pressedKey == "Space"))
                         return;
-                    Globals.ThisAddIn.checkingWord();
+                    // One check at a time walks the document. Word refuses a call while the
+                    // document changes under the check; the next Space press checks again.
+                    lock (ThisAddIn.checkLock)
+                    {
+                        try
+                        {
+                            Globals.ThisAddIn.checkingWord();
+                        }
+                        catch (global::System.Runtime.InteropServices.COMException)
+                        {
+                        }
+                    }
                 })).Start();
             }
             return ThisAddIn.CallNextHookEx(ThisAddIn.hookId, nCode, wParam, lParam);
@@ -78,7 +89,7 @@ namespace elrefen
             int num1 = selection.Start + 1;
             int num2 = 0;
             int num3 = 0;
-            for (int index = 1; index <= this.activeDoc.Words.Count; ++index)
+            for (int index = 1; index <= this.activeDoc.Characters.Count; ++index)
             {
                 if (start == this.activeDoc.Characters.Last.End)
                 {
@@ -90,7 +101,7 @@ namespace elrefen
                 object num4 = (object)num1;
                 global::Microsoft.Office.Interop.Word.Range range1 = this.activeDoc.Range(ref Start, ref num4);
                 thisAddIn.rng = range1;
-                if (this.rng.Text == " " || this.rng.Text == "," || (this.rng.Text == "?" || this.rng.Text == "!") || (this.rng.Text == "." || this.rng.Text == "-"))
+                if (this.rng.Text == " " || this.rng.Text == "," || (this.rng.Text == "?" || this.rng.Text == "!") || (this.rng.Text == "." || this.rng.Text == "-" || this.rng.Text == "\r"))
                 {
                     num2 = num1;
                     break;
@@ -100,7 +111,7 @@ namespace elrefen
             }
             int num5 = selection.Start;
             int start1 = selection.Start - 1;
-            for (int index = 1; index <= this.activeDoc.Words.Count; ++index)
+            for (int index = 1; index <= this.activeDoc.Characters.Count; ++index)
             {
                 if (num5 == 0)
                 {
@@ -112,7 +123,7 @@ namespace elrefen
                 object num4 = (object)num5;
                 global::Microsoft.Office.Interop.Word.Range range1 = this.activeDoc.Range(ref Start, ref num4);
                 thisAddIn.rng = range1;
-                if (this.rng.Text == " " || this.rng.Text == "," || (this.rng.Text == "?" || this.rng.Text == "!") || (this.rng.Text == "." || this.rng.Text == "-"))
+                if (this.rng.Text == " " || this.rng.Text == "," || (this.rng.Text == "?" || this.rng.Text == "!") || (this.rng.Text == "." || this.rng.Text == "-" || this.rng.Text == "\r"))
                 {
                     num3 = start1;
                     break;
@@ -138,7 +149,8 @@ namespace elrefen
         {
             object Start = (object)this.startl;
             object End = (object)this.endl;
-            this.activeDoc.Range(ref Start, ref End).Text = string.Format(" {0} ", (object)rWord);
+            string text = this.activeDoc.Range(ref Start, ref End).Text;
+            this.activeDoc.Range(ref Start, ref End).Text = text.Replace(text.Trim(ThisAddIn.delimiters), rWord);
             object Start1 = (object)this.startl;
             object End1 = (object)this.endl;
             this.activeDoc.Range(ref Start1, ref End1).Underline = global::Microsoft.Office.Interop.Word.WdUnderline.wdUnderlineNone;
@@ -225,10 +237,12 @@ namespace elrefen
             if (startIndex > this.activeDoc.Words.Count)
                 startIndex = 1;
             bool wrapped = false;
+            bool found = false;
             for (int index = startIndex; index <= this.activeDoc.Words.Count; ++index)
             {
                 if (regex.Match(this.activeDoc.Words[index].Text.Trim().ToLower().ToString()).Success && !this.spellcheck.checkValid(this.activeDoc.Words[index].Text.Trim().ToLower().ToString()))
                 {
+                    found = true;
                     this.e = this.activeDoc.Words[index].End;
                     this.ss = this.activeDoc.Words[index].Start;
                     this.nextWord = this.activeDoc.Words[index].Text;
@@ -240,6 +254,8 @@ namespace elrefen
                     wrapped = true;
                 }
             }
+            if (!found)
+                return "0";
             for (int index = 1; index <= this.Application.ActiveDocument.Content.Sentences.Count; ++index)
             {
                 int end = this.Application.ActiveDocument.Content.Sentences[index].End;
@@ -263,7 +279,8 @@ namespace elrefen
         {
             object Start = (object)this.startl;
             object End = (object)this.endl;
-            fWord = this.activeDoc.Range(ref Start, ref End).Text;
+            if (string.IsNullOrWhiteSpace(fWord))
+                fWord = this.activeDoc.Range(ref Start, ref End).Text.Trim(ThisAddIn.delimiters);
             foreach (global::Microsoft.Office.Interop.Word.Range range in this.activeDoc.Words)
             {
                 if (range.Text.Trim().ToLower() == fWord.Trim().ToLower())
@@ -290,7 +307,8 @@ namespace elrefen
             }
             foreach (global::Microsoft.Office.Interop.Word.Shape shape in this.Application.ActiveDocument.Shapes)
             {
-                if (regex.Match(shape.TextFrame.ContainingRange.Text.Trim().ToLower().ToString()).Success)
+                // A picture or other shape holds no text, and Word refuses its text range.
+                if (shape.TextFrame.HasText != 0 && regex.Match(shape.TextFrame.ContainingRange.Text.Trim().ToLower().ToString()).Success)
                 {
                     if (!this.spellcheck.checkValid(shape.TextFrame.ContainingRange.Text.Trim().ToLower().ToString()))
                     {
@@ -359,7 +377,7 @@ namespace elrefen
                     if (commandBarButton != null && (commandBarButton.Tag.Equals("allignore") || commandBarButton.Tag.Equals("ignore") || (commandBarButton.Tag.Equals("errorcheck") || commandBarButton.Tag.Equals("suggest1")) || (commandBarButton.Tag.Equals("suggest2") || commandBarButton.Tag.Equals("suggest3") || (commandBarButton.Tag.Equals("suggest4") || commandBarButton.Tag.Equals("suggest5")))))
                     {
                         flag = true;
-                        new global::System.Runtime.InteropServices.ComAwareEventInfo(typeof(global::Microsoft.Office.Core._CommandBarButtonEvents_Event), "Click").AddEventHandler((object)this.allignore, (global::System.Delegate)this.eventHandler);
+                        new global::System.Runtime.InteropServices.ComAwareEventInfo(typeof(global::Microsoft.Office.Core._CommandBarButtonEvents_Event), "Click").AddEventHandler((object)commandBarButton, (global::System.Delegate)this.eventHandler);
                         break;
                     }
                 }

@@ -18,6 +18,15 @@ namespace elrefen
         /// check, so one Space press runs checkingWord once, not again on key-up.
         /// </summary>
         private const int WM_KEYDOWN = 256;
+        /// <summary>
+        /// Held by the check that a Space press starts, so that one check walks the document at a time.
+        /// </summary>
+        private static readonly object checkLock = new object();
+        /// <summary>
+        /// The characters that end a word in get_error_word. Replace keeps them around the word,
+        /// and ignore-all compares the word without them.
+        /// </summary>
+        private static readonly char[] delimiters = new char[] { ' ', ',', '?', '!', '.', '-', '\r' };
         private Microsoft.Office.Interop.Word.Document activeDoc;
         private global::Microsoft.Office.Core._CommandBarButtonEvents_ClickEventHandler eventHandler;
         private System.Collections.Generic.List<string> sug;

@@ -241,12 +241,12 @@ namespace Microsoft.Office.Interop.Word
         public Range Range { get; }
     }
 
-    /// <summary>A text box.</summary>
+    /// <summary>A text box, or with null text a shape such as a picture, which holds no text.</summary>
     public class Shape
     {
         public Shape(string text)
         {
-            this.TextFrame = new TextFrame(new Story(text, false));
+            this.TextFrame = new TextFrame(text == null ? null : new Story(text, false));
         }
 
         public TextFrame TextFrame { get; }
@@ -261,7 +261,11 @@ namespace Microsoft.Office.Interop.Word
             this.story = story;
         }
 
-        public Range TextRange => new Range(this.story, 0, this.story.text.Length);
+        /// <summary>-1 (true) when the shape holds text, else 0.</summary>
+        public int HasText => this.story != null && this.story.text.Length > 0 ? -1 : 0;
+
+        /// <summary>Refused, as in Word, on a shape that can hold no text.</summary>
+        public Range TextRange => this.story != null ? new Range(this.story, 0, this.story.text.Length) : throw new global::System.Runtime.InteropServices.COMException("This object does not support attached text.");
 
         public Range ContainingRange => this.TextRange;
     }

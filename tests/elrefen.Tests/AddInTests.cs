@@ -49,6 +49,8 @@ namespace elrefen.Tests
             Assert.Equal(expected, shown);
             // Lets the check's own thread end before another test changes the text.
             Thread.Sleep(300);
+            host.Application.ActiveDocument.Shapes.Add(new Shape(null));
+            AddIn.checkingWord();
         }
 
         [Fact]
@@ -64,12 +66,16 @@ namespace elrefen.Tests
         [Fact]
         public void RightClickAtTheDocumentsEdgesReplacesTheWord()
         {
-            Open("монгл хэл сурч байна бас монгол хэл сурч бчжээ");
+            Open("монгл хэл сурч бчжээ\rбас монгол хэл сурч байна");
             host.Run("rightclick монгл");
             host.Run("click 4");
             host.Run("rightclick бчжээ");
             host.Run("click 4");
-            Assert.Equal(" монгол хэл сурч байна бас монгол хэл сурч өчжээ \n", host.Run("show"));
+            Assert.Equal("монгол хэл сурч өчжээ\nбас монгол хэл сурч байна\n", host.Run("show"));
+            Open("монгголчууд");
+            host.Run("rightclick монгголчууд");
+            host.Run("click 4");
+            Assert.Equal("монголчууд\n", host.Run("show"));
         }
 
         [Fact]
@@ -79,6 +85,12 @@ namespace elrefen.Tests
             host.Run("rightclick монгл");
             host.Run("click 4");
             Assert.Equal(Checked.Replace("Тэр ~монгл ~", "Тэр монгол "), host.Run("show"));
+            Open("Тэр монгл, бчжээ.");
+            host.Run("rightclick монгл");
+            host.Run("click 4");
+            host.Run("rightclick бчжээ");
+            host.Run("click 4");
+            Assert.Equal("Тэр монгол, өчжээ.\n", host.Run("show"));
         }
 
         [Fact]
@@ -92,6 +104,11 @@ namespace elrefen.Tests
             host.Run("rightclick монгл");
             host.Run("click 1");
             Assert.Equal(Checked.Replace("~монгл ~", "монгл "), host.Run("show"));
+            Open("Тэр монгл, бчжээ. Бас монгл бчжээ.");
+            host.Run("rightclick монгл");
+            host.Run("click 1");
+            AddIn.allIgnoreWord("бчжээ");
+            Assert.Equal("Тэр монгл, бчжээ. Бас монгл бчжээ.\n", host.Run("show"));
         }
 
         [Fact]
@@ -116,7 +133,10 @@ namespace elrefen.Tests
             Assert.Equal("Тэр монгл үгийг бчжээ гэж хэлсэн. |монгл ", AddIn.nextsentence());
             AddIn.allReplaceSuggestWord("монгл", "монгол");
             Assert.Equal(Checked.Replace("~монгл ~", " монгол "), host.Run("show"));
-            Open("Би монгол хэл сурч байна. ");
+            Open("Би монгл хэл сурч байна. ");
+            Assert.Equal("Би монгл хэл сурч байна. |монгл ", AddIn.firstErrorWordFirstSentences());
+            Assert.Equal("0", AddIn.replaceSuggestWord("монгол"));
+            Assert.Equal("Би монгол хэл сурч байна. \n", host.Run("show"));
             Assert.Equal("0", AddIn.firstErrorWordFirstSentences());
         }
 
