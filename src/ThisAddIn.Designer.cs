@@ -83,66 +83,57 @@ namespace elrefen
             this.AddItemFive(this.sug);
         }
 
-        private string get_error_word(global::Microsoft.Office.Interop.Word.Selection selection, string d, string dd)
+        private string get_error_word(global::Microsoft.Office.Interop.Word.Selection selection, string d, string withText)
         {
             int start = selection.Start;
-            int num1 = selection.Start + 1;
-            int num2 = 0;
-            int num3 = 0;
+            int end = selection.Start + 1;
+            int wordEnd = 0;
+            int wordStart = 0;
             for (int index = 1; index <= this.activeDoc.Characters.Count; ++index)
             {
                 if (start == this.activeDoc.Characters.Last.End)
                 {
-                    num2 = this.activeDoc.Characters.Last.End;
+                    wordEnd = this.activeDoc.Characters.Last.End;
                     break;
                 }
-                ThisAddIn thisAddIn = this;
-                object Start = (object)start;
-                object num4 = (object)num1;
-                global::Microsoft.Office.Interop.Word.Range range1 = this.activeDoc.Range(ref Start, ref num4);
-                thisAddIn.rng = range1;
+                object Start = start;
+                object End = end;
+                this.rng = this.activeDoc.Range(ref Start, ref End);
                 if (this.rng.Text == " " || this.rng.Text == "," || (this.rng.Text == "?" || this.rng.Text == "!") || (this.rng.Text == "." || this.rng.Text == "-" || this.rng.Text == "\r"))
                 {
-                    num2 = num1;
+                    wordEnd = end;
                     break;
                 }
                 ++start;
-                ++num1;
+                ++end;
             }
-            int num5 = selection.Start;
+            int end1 = selection.Start;
             int start1 = selection.Start - 1;
             for (int index = 1; index <= this.activeDoc.Characters.Count; ++index)
             {
-                if (num5 == 0)
+                if (end1 == 0)
                 {
-                    num3 = 0;
+                    wordStart = 0;
                     break;
                 }
-                ThisAddIn thisAddIn = this;
-                object Start = (object)start1;
-                object num4 = (object)num5;
-                global::Microsoft.Office.Interop.Word.Range range1 = this.activeDoc.Range(ref Start, ref num4);
-                thisAddIn.rng = range1;
+                object Start = start1;
+                object End = end1;
+                this.rng = this.activeDoc.Range(ref Start, ref End);
                 if (this.rng.Text == " " || this.rng.Text == "," || (this.rng.Text == "?" || this.rng.Text == "!") || (this.rng.Text == "." || this.rng.Text == "-" || this.rng.Text == "\r"))
                 {
-                    num3 = start1;
+                    wordStart = start1;
                     break;
                 }
                 --start1;
-                --num5;
+                --end1;
             }
-            if (dd == "1")
+            if (withText == "1")
             {
-                object Start = (object)num3;
-                object End = (object)num2;
-                return this.activeDoc.Range(ref Start, ref End).Text.ToString() + "," + num2;
+                object Start = wordStart;
+                object End = wordEnd;
+                return this.activeDoc.Range(ref Start, ref End).Text + "," + wordEnd;
             }
-            string str1 = num3.ToString();
-            string str2 = ",";
-            int num6 = num2;
-            string str3 = num6.ToString();
-            string str4 = str1 + str2 + str3;
-            return str4;
+            return wordStart + "," + wordEnd;
         }
 
         public string replaceSuggestWord(string rWord)
