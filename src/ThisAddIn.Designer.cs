@@ -178,10 +178,10 @@ namespace elrefen
                 if (regex.Match(this.activeDoc.Words[index].Text.Trim().ToLower().ToString()).Success && !this.spellcheck.checkValid(this.activeDoc.Words[index].Text.Trim().ToLower().ToString()))
                 {
                     flag = true;
-                    this.ss = this.activeDoc.Words[index].Start;
-                    this.e = this.activeDoc.Words[index].End;
-                    this.startl = this.ss;
-                    this.endl = this.e;
+                    this.errorStart = this.activeDoc.Words[index].Start;
+                    this.errorEnd = this.activeDoc.Words[index].End;
+                    this.startl = this.errorStart;
+                    this.endl = this.errorEnd;
                     break;
                 }
             }
@@ -193,18 +193,18 @@ namespace elrefen
                 object Start = (object)start;
                 object End = (object)end;
                 range = this.Application.ActiveDocument.Range(ref Start, ref End);
-                if (this.e <= end && this.e >= start)
+                if (this.errorEnd <= end && this.errorEnd >= start)
                 {
-                    this.sentencess = range.Text;
+                    this.sentence = range.Text;
                     break;
                 }
             }
             if (!flag)
                 return "0";
             string format = "{0}|{1}";
-            string str = this.sentencess;
-            object Start1 = (object)this.ss;
-            object End1 = (object)this.e;
+            string str = this.sentence;
+            object Start1 = (object)this.errorStart;
+            object End1 = (object)this.errorEnd;
             string text = this.activeDoc.Range(ref Start1, ref End1).Text;
             return string.Format(format, (object)str, (object)text);
         }
@@ -234,8 +234,8 @@ namespace elrefen
                 if (regex.Match(this.activeDoc.Words[index].Text.Trim().ToLower().ToString()).Success && !this.spellcheck.checkValid(this.activeDoc.Words[index].Text.Trim().ToLower().ToString()))
                 {
                     found = true;
-                    this.e = this.activeDoc.Words[index].End;
-                    this.ss = this.activeDoc.Words[index].Start;
+                    this.errorEnd = this.activeDoc.Words[index].End;
+                    this.errorStart = this.activeDoc.Words[index].Start;
                     this.nextWord = this.activeDoc.Words[index].Text;
                     break;
                 }
@@ -255,15 +255,15 @@ namespace elrefen
                 object Start = (object)start;
                 object End = (object)end;
                 range = this.Application.ActiveDocument.Range(ref Start, ref End);
-                if (this.e <= end && this.e >= start)
+                if (this.errorEnd <= end && this.errorEnd >= start)
                 {
-                    this.sentencess = range.Text;
+                    this.sentence = range.Text;
                     break;
                 }
             }
-            this.startl = this.ss;
-            this.endl = this.e;
-            return string.Format("{0}|{1}", (object)this.sentencess, (object)this.nextWord);
+            this.startl = this.errorStart;
+            this.endl = this.errorEnd;
+            return string.Format("{0}|{1}", (object)this.sentence, (object)this.nextWord);
         }
 
         public void allIgnoreWord(string fWord)

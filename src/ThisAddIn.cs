@@ -31,9 +31,9 @@ namespace elrefen
         private global::Microsoft.Office.Core._CommandBarButtonEvents_ClickEventHandler eventHandler;
         private System.Collections.Generic.List<string> sug;
         /// <summary>
-        /// Text of the sentence that contains e. It is returned before the '|' separator.
+        /// Text of the sentence that contains errorEnd. It is returned before the '|' separator.
         /// </summary>
-        private string sentencess;
+        private string sentence;
         private Microsoft.Office.Interop.Word.Selection selection1;
         /// <summary>
         /// Start and end character offsets of the word that replace and ignore act on. They are
@@ -47,11 +47,11 @@ namespace elrefen
         /// End offset of the last unknown word found. Only this value picks the sentence that is
         /// returned.
         /// </summary>
-        private int e;
+        private int errorEnd;
         /// <summary>
         /// Start offset of the last unknown word found; nextsentence copies it into startl.
         /// </summary>
-        private int ss;
+        private int errorStart;
         /// <summary>
         /// Text of the unknown word. nextsentence returns it after the '|' separator.
         /// </summary>
