@@ -34,11 +34,11 @@ namespace elrefen
 
         private static global::System.IntPtr HookCallback(int nCode, global::System.IntPtr wParam, global::System.IntPtr lParam)
         {
-            if (nCode >= 0 && (long)wParam == (long)ThisAddIn.WM_KEYDOWN)
+            if (nCode >= 0 && (long)wParam == ThisAddIn.WM_KEYDOWN)
             {
-                int num = global::System.Runtime.InteropServices.Marshal.ReadInt32(lParam);
-                string pressedKey = ((global::System.Windows.Forms.Keys)num).ToString();
-                new global::System.Threading.Thread((global::System.Threading.ThreadStart)(() =>
+                int vkCode = global::System.Runtime.InteropServices.Marshal.ReadInt32(lParam);
+                string pressedKey = ((global::System.Windows.Forms.Keys)vkCode).ToString();
+                new global::System.Threading.Thread(() =>
                 {
                     if (!(pressedKey == "Space"))
                         return;
@@ -54,7 +54,7 @@ namespace elrefen
                         {
                         }
                     }
-                })).Start();
+                }).Start();
             }
             return ThisAddIn.CallNextHookEx(ThisAddIn.hookId, nCode, wParam, lParam);
         }
@@ -201,12 +201,10 @@ namespace elrefen
             }
             if (!flag)
                 return "0";
-            string format = "{0}|{1}";
-            string str = this.sentence;
-            object Start1 = (object)this.errorStart;
-            object End1 = (object)this.errorEnd;
+            object Start1 = this.errorStart;
+            object End1 = this.errorEnd;
             string text = this.activeDoc.Range(ref Start1, ref End1).Text;
-            return string.Format(format, (object)str, (object)text);
+            return string.Format("{0}|{1}", this.sentence, text);
         }
 
         public string nextsentence()
@@ -263,7 +261,7 @@ namespace elrefen
             }
             this.startl = this.errorStart;
             this.endl = this.errorEnd;
-            return string.Format("{0}|{1}", (object)this.sentence, (object)this.nextWord);
+            return string.Format("{0}|{1}", this.sentence, this.nextWord);
         }
 
         public void allIgnoreWord(string fWord)
@@ -283,7 +281,7 @@ namespace elrefen
         {
             global::Microsoft.Office.Interop.Word.Document activeDocument = this.Application.ActiveDocument;
             Regex regex = new Regex("[а-яА-ЯӨөҮү]$");
-            foreach (global::Microsoft.Office.Interop.Word.Range range in (System.Collections.IEnumerable)activeDocument.Words)
+            foreach (global::Microsoft.Office.Interop.Word.Range range in activeDocument.Words)
             {
                 if (regex.Match(range.Text.Trim().ToLower().ToString()).Success && (!range.Text.Trim().ToLower().ToString().Equals(".") || !range.Text.Trim().ToLower().ToString().Equals(",") || !range.Text.Trim().ToLower().ToString().Equals(";") || (!range.Text.Trim().ToLower().ToString().Equals("'") || !range.Text.Trim().ToLower().ToString().Equals("!")) || (!range.Text.Trim().ToLower().ToString().Equals("?") || !range.Text.Trim().ToLower().ToString().Equals(":"))))
                 {
