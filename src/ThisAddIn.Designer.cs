@@ -99,7 +99,7 @@ namespace elrefen
                 object Start = start;
                 object End = end;
                 this.rng = this.activeDoc.Range(ref Start, ref End);
-                if (this.rng.Text == " " || this.rng.Text == "," || (this.rng.Text == "?" || this.rng.Text == "!") || (this.rng.Text == "." || this.rng.Text == "-" || this.rng.Text == "\r"))
+                if (this.rng.Text.Length == 1 && global::System.Array.IndexOf(ThisAddIn.delimiters, this.rng.Text[0]) >= 0)
                 {
                     wordEnd = end;
                     break;
@@ -119,7 +119,7 @@ namespace elrefen
                 object Start = start1;
                 object End = end1;
                 this.rng = this.activeDoc.Range(ref Start, ref End);
-                if (this.rng.Text == " " || this.rng.Text == "," || (this.rng.Text == "?" || this.rng.Text == "!") || (this.rng.Text == "." || this.rng.Text == "-" || this.rng.Text == "\r"))
+                if (this.rng.Text.Length == 1 && global::System.Array.IndexOf(ThisAddIn.delimiters, this.rng.Text[0]) >= 0)
                 {
                     wordStart = start1;
                     break;
